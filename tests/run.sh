@@ -18,5 +18,8 @@ box() {
 rm -f /D-Retracker.lnk
 box "Как пользоваться гаджетом?" how_to_use
 box "Невозможно отправить файл" "$PWD/README.md"
+cp stubs/D-Retracker.lnk /
+out=$(run "$PWD/README.md"); ok "$?: $out" "0: D-Retracker.lnk started with: $PWD/README.md" send
+rm -f /D-Retracker.lnk
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
