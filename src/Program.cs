@@ -32,7 +32,8 @@ namespace launch_at_shellto
        MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
       }
       else if(File.Exists(updater_lnk))
-       Process.Start(updater_lnk, start_mode);
+       // A path with spaces is quoted, so that the shortcut gets it as one argument.
+       Process.Start(updater_lnk, start_mode.Contains(" ") ? "\"" + start_mode + "\"" : start_mode);
       else
        MessageBox.Show(null, "D-Retracker AutoTransfer не установлен или поврежден!", "Невозможно отправить файл", 
        MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);

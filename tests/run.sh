@@ -20,6 +20,7 @@ box "Как пользоваться гаджетом?" how_to_use
 box "Невозможно отправить файл" "$PWD/README.md"
 cp stubs/D-Retracker.lnk /
 out=$(run "$PWD/README.md"); ok "$?: $out" "0: D-Retracker.lnk started with: $PWD/README.md" send
+out=$(run "/tmp/my dir"); ok "$?: $out" "0: D-Retracker.lnk started with: /tmp/my dir" "send a path with a space"
 rm -f /D-Retracker.lnk
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
